@@ -42,8 +42,7 @@ namespace AjaxVisualWebPart.AjaxVisualWebPart
 
         protected void SetUpAjaxManagerOnPage()
         {
-            RadAjaxManager ajaxManager = RadAjaxManager.GetCurrent(Page);
-            if (ajaxManager == null)
+            if (RadAjaxManager.GetCurrent(Page) == null)
             {
                 Page.Form.Controls.AddAt(0, AjaxManager);
                 Page.Items.Add(typeof(RadAjaxManager), AjaxManager);
